@@ -17,7 +17,7 @@ namespace UnityEngine
     public class MonoBehaviour : Component
     {
         bool started;
-        readonly Dictionary<IEnumerator, double> routines = new();
+        readonly Dictionary<IEnumerator, int> routines = new();
 
         public void StartCoroutine(IEnumerator routine) => Step(routine);
         public static void print(object message) => Console.WriteLine(message);
@@ -25,7 +25,7 @@ namespace UnityEngine
 
         void Step(IEnumerator routine)
         {
-            if (routine.MoveNext()) routines[routine] = Engine.time + ((routine.Current as WaitForSeconds)?.seconds ?? 0);
+            if (routine.MoveNext()) routines[routine] = Engine.frame + Engine.Frames((routine.Current as WaitForSeconds)?.seconds ?? 0);
             else routines.Remove(routine);
         }
 
@@ -37,7 +37,7 @@ namespace UnityEngine
 
         internal void Resume()
         {
-            foreach (var (routine, at) in routines.ToArray()) if (at <= Engine.time + 1e-6) Step(routine);
+            foreach (var (routine, at) in routines.ToArray()) if (at <= Engine.frame) Step(routine);
         }
 
         void Call(string name) => GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
@@ -110,13 +110,15 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new();
-        internal static double time;
+        internal static int frame;
+
+        internal static int Frames(float seconds) => (int)Math.Round(seconds / Time.deltaTime);
 
         public static void Run(float seconds)
         {
-            for (int frame = (int)Math.Round(seconds / Time.deltaTime); frame > 0; frame--)
+            for (int end = frame + Frames(seconds); frame < end;)
             {
-                time += Time.deltaTime;
+                frame++;
                 Each(behaviour => behaviour.Frame());
                 Each(behaviour => behaviour.Resume());
             }
