@@ -22,25 +22,29 @@ public class ScriptTests
     public void InterstitialShowsAboveSixAndKeepsPollingAfterSceneLoad()
     {
         PlayerPrefs.SetInt("adcount", 6);
-        new GameObject("ads").AddComponent<BelranexAdsController>();
-        Engine.Run(3);
+        var ads = new GameObject("ads");
+        ads.AddComponent<BelranexAdsController>();
+        Engine.Run(1);
         Assert.Equal(6, PlayerPrefs.GetInt("adcount"));
         SceneManager.LoadScene("startScene");
         PlayerPrefs.SetInt("adcount", 7);
-        Engine.Run(3);
+        Engine.Run(2.5f);
         Assert.Equal(0, PlayerPrefs.GetInt("adcount"));
+        ads.SetActive(false); // it outlives scene loads
     }
 
     [Fact]
     public void RewardedAdGrantsOneHintAndClearsTheRequest()
     {
         new GameObject("game").AddComponent<Velrotra_linkDots.GameManager>();
-        new GameObject("ads").AddComponent<BelranexAdsController>();
+        var ads = new GameObject("ads");
+        ads.AddComponent<BelranexAdsController>();
         PlayerPrefs.SetInt("hints", 0);
         PlayerPrefs.SetInt("showreward", 1);
         Engine.Run(5);
         Assert.Equal(1, PlayerPrefs.GetInt("hints"));
         Assert.Equal(0, PlayerPrefs.GetInt("showreward"));
+        ads.SetActive(false); // it outlives scene loads
     }
 
     [Fact]
