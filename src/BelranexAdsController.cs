@@ -5,6 +5,7 @@ using System.Collections;
 public class BelranexAdsController : MonoBehaviour 
 {
     public string advertisementID = "YOUR_GAME_ID";
+    bool normalAdPending;
     
     // Use this for initialization
     void Start () 
@@ -28,9 +29,8 @@ public class BelranexAdsController : MonoBehaviour
     {
         while(true)
         {
-            // The counter is reset only in normalCallback, so a value above 6 keeps triggering ad
-            // requests on each poll until an ad finishes.
-            if(PlayerPrefs.GetInt("adcount") > 6)
+            // The counter is reset only in normalCallback; until then no second ad is requested.
+            if(PlayerPrefs.GetInt("adcount") > 6 && !normalAdPending)
             {
                 print("SHOW");
                 showNormalAd();
@@ -61,6 +61,7 @@ public class BelranexAdsController : MonoBehaviour
 
     public void showNormalAd()
     {
+        normalAdPending = true;
         StartCoroutine(doNormalAd());
     }
 
@@ -94,6 +95,7 @@ public class BelranexAdsController : MonoBehaviour
     /// </summary>
     void normalCallback(ShowResult result)
     {
+        normalAdPending = false;
         PlayerPrefs.SetInt("adcount", 0);
     }
 
